@@ -1,0 +1,75 @@
+using UnityEngine;
+using System;
+
+
+[System.Serializable]
+public class setWaktu : MonoBehaviour
+{
+  
+    private float init;
+    private string texttime;
+    public int CountMinutes = 0;
+    public int CountSeconds = 0;
+    private int resetseconds;
+    private int minutes ;
+    private int seconds ;
+     public GameObject popup;
+     public GameObject popupGO;
+    public GameManager GameMan;
+    public int scoreMax;
+    public int level;
+    private int lev;
+    public AdmobVNTIS_Interstitial x;
+ 
+
+    public void  Awake ()
+    { //di awake kita kasih waktu awal...
+        init = Time.time;
+
+        popup.active = false;
+        // Minutes are folded into seconds once here, so CountMinutes 1 with CountSeconds 30 gives
+        // a 90 second round.
+        CountSeconds = CountSeconds + (CountMinutes*60);
+
+        GameObject UnityAdsObject;
+        UnityAdsObject = GameObject.Find("AdmobVNTISInterstitialObject");
+        x = (AdmobVNTIS_Interstitial)UnityAdsObject.GetComponent("AdmobVNTIS_Interstitial");
+    }
+
+    public void OnGUI () {
+
+
+        float jeda;
+        jeda = Time.time - init;
+        // The cast truncates toward zero, so about 0.4 s left reads as 0:0 and the round ends
+        // early.
+        resetseconds = (int)(CountSeconds - jeda);
+        seconds = resetseconds % 60;
+        minutes = resetseconds / 60;
+        if (popup.active == true )
+        	texttime = string.Format("{0}:{1}", 0, 0);
+			else
+        texttime = string.Format("{0}:{1}", minutes, seconds);
+        guiText.text = texttime;
+        // This check repeats on every OnGUI call after time runs out, so the popup, save and
+        // interstitial are triggered again each time.
+        if (seconds <= 0 && minutes <= 0) {
+				if (GameManager.score >= scoreMax) {
+	                popup.active = true;
+	                Time.timeScale = 0;
+	               // Level is the number of the level to unlock, giving keys savedlevel2 to
+	               // savedlevel9 as read by the menu.
+	               PlayerPrefs.SetInt ("savedlevel" + level,1);
+					x.showInterstitial();
+				}
+				else {
+					popupGO.active = true;
+					Time.timeScale = 0;
+					x.showInterstitial();
+					}
+				
+		}
+
+    }
+ 
+}
