@@ -41,9 +41,7 @@ public class setWaktu : MonoBehaviour
 
         float jeda;
         jeda = Time.time - init;
-        // The cast truncates toward zero, so about 0.4 s left reads as 0:0 and the round ends
-        // early.
-        resetseconds = (int)(CountSeconds - jeda);
+        resetseconds = (int)Math.Ceiling(CountSeconds - jeda);
         seconds = resetseconds % 60;
         minutes = resetseconds / 60;
         if (popup.active == true )
@@ -51,9 +49,7 @@ public class setWaktu : MonoBehaviour
 			else
         texttime = string.Format("{0}:{1}", minutes, seconds);
         guiText.text = texttime;
-        // This check repeats on every OnGUI call after time runs out, so the popup, save and
-        // interstitial are triggered again each time.
-        if (seconds <= 0 && minutes <= 0) {
+        if (seconds <= 0 && minutes <= 0 && !popup.active && !popupGO.active) {
 				if (GameManager.score >= scoreMax) {
 	                popup.active = true;
 	                Time.timeScale = 0;

@@ -60,6 +60,10 @@ public class JobTests
 	{
 		setWaktu round = Round(10);
 		Assert.Equal("1:30", At(round, 0));
+		Assert.Equal("1:30", At(round, 0.5f));
+		At(round, 89.5f);
+		Assert.False(round.popup.active);
+		At(round, 90);
 		At(round, 90);
 		Assert.True(round.popup.active);
 		Assert.Equal(0, Time.timeScale);
@@ -71,6 +75,7 @@ public class JobTests
 	public void LostRoundShowsGameOverAndSavesNothing()
 	{
 		setWaktu round = Round(9);
+		At(round, 90);
 		At(round, 90);
 		Assert.True(round.popupGO.active);
 		Assert.False(round.popup.active);
