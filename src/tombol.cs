@@ -22,15 +22,13 @@ public class tombol : MonoBehaviour
 	void Update() 
 	{
 		
-		bool tr = true;
-		
-		if (ShowGUI == tr) {
+		if (ShowGUI) {
 			guiTexture.enabled = true;
 		} else {
 			guiTexture.enabled = false;
 		}
 		
-		if (ShowGUI == tr) {
+		if (ShowGUI) {
 			if (Input.touchCount > 0) {
 				for (int i=0; i < Input.touchCount; i++) {
 					Touch touch = Input.GetTouch (i);
