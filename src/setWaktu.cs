@@ -10,7 +10,7 @@ public class setWaktu : MonoBehaviour
     private string texttime;
     public int CountMinutes = 0;
     public int CountSeconds = 0;
-    private int resetseconds;
+    private int secondsLeft;
     private int minutes ;
     private int seconds ;
      public GameObject popup;
@@ -19,7 +19,7 @@ public class setWaktu : MonoBehaviour
     public int scoreMax;
     public int level;
     private int lev;
-    public AdmobVNTIS_Interstitial x;
+    public AdmobVNTIS_Interstitial interstitial;
  
 
     public void  Awake ()
@@ -31,9 +31,9 @@ public class setWaktu : MonoBehaviour
         // a 90 second round.
         CountSeconds = CountSeconds + (CountMinutes*60);
 
-        GameObject UnityAdsObject;
-        UnityAdsObject = GameObject.Find("AdmobVNTISInterstitialObject");
-        x = (AdmobVNTIS_Interstitial)UnityAdsObject.GetComponent("AdmobVNTIS_Interstitial");
+        GameObject interstitialObject;
+        interstitialObject = GameObject.Find("AdmobVNTISInterstitialObject");
+        interstitial = (AdmobVNTIS_Interstitial)interstitialObject.GetComponent("AdmobVNTIS_Interstitial");
     }
 
     public void OnGUI () {
@@ -41,9 +41,9 @@ public class setWaktu : MonoBehaviour
 
         float jeda;
         jeda = Time.time - init;
-        resetseconds = (int)Math.Ceiling(CountSeconds - jeda);
-        seconds = resetseconds % 60;
-        minutes = resetseconds / 60;
+        secondsLeft = (int)Math.Ceiling(CountSeconds - jeda);
+        seconds = secondsLeft % 60;
+        minutes = secondsLeft / 60;
         if (popup.active == true )
         	texttime = string.Format("{0}:{1}", 0, 0);
 			else
@@ -56,12 +56,12 @@ public class setWaktu : MonoBehaviour
 	               // Level is the number of the level to unlock, giving keys savedlevel2 to
 	               // savedlevel9 as read by the menu.
 	               PlayerPrefs.SetInt ("savedlevel" + level,1);
-					x.showInterstitial();
+					interstitial.showInterstitial();
 				}
 				else {
 					popupGO.active = true;
 					Time.timeScale = 0;
-					x.showInterstitial();
+					interstitial.showInterstitial();
 					}
 				
 		}

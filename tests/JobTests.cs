@@ -68,7 +68,7 @@ public class JobTests
 		Assert.True(round.popup.active);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(1, PlayerPrefs.GetInt("savedlevel5"));
-		Assert.Equal(1, round.x.calls);
+		Assert.Equal(1, round.interstitial.calls);
 	}
 
 	[Fact]
@@ -80,7 +80,7 @@ public class JobTests
 		Assert.True(round.popupGO.active);
 		Assert.False(round.popup.active);
 		Assert.Equal(0, PlayerPrefs.GetInt("savedlevel5"));
-		Assert.Equal(1, round.x.calls);
+		Assert.Equal(1, round.interstitial.calls);
 	}
 
 	static tombol Button()
